@@ -1,0 +1,13 @@
+using UnityEngine;
+
+
+public class RagdollDrag : MonoBehaviour {
+	
+	void Start () {
+
+	}
+	
+	void Update () {
+
+	}
+}
