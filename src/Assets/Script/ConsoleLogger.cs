@@ -56,6 +56,10 @@ public class ConsoleLogger : MonoBehaviour {
 		GUILayout.EndHorizontal ();
 		GUILayout.BeginHorizontal();
 		GUILayout.Space (100);
+		if (GUILayout.Button ("Send log"))
+		{
+			StartCoroutine (sendlog ());
+		}
 		GUILayout.EndHorizontal ();
 		GUILayout.EndVertical ();
 	}
