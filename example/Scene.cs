@@ -35,9 +35,9 @@ public class Scene
 		{
 			scene.target.position = new Vector3 (second % 5, second % 3 - 1, 4);
 			if (second == 10)
-				scene.button.Locking ();
-			if (second == 20)
 				scene.button.Unlocking ();
+			if (second == 20)
+				scene.button.Locking ();
 			scene.Frame (1, second == 30 ? 0 : -1, second == 30 ? "Send log" : null);
 			Debug.Log (second + "s: head " + scene.head.forward + ", shadow " + scene.shadow.position + ", lock " + scene.button.Lock.active + ", dance "
 				+ animator.GetBool ("dance1") + "/" + animator.GetBool ("dance2") + "/" + animator.GetBool ("dance3") + ", music " + scene.source.isPlaying);
