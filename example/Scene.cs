@@ -12,7 +12,12 @@ public class Scene
 	{
 		scripts = new MonoBehaviour[] { new LookAtTarget { curTransform = head, target = target }, new PosFromTarget { curTransform = shadow, target = target }, button,
 			new ConsoleLogger (), new MusicController { source = source, effects = new[] { new AudioClip { name = "Dance" } } }, zombie };
-		foreach (string message in new[] { "Awake", "OnEnable", "Start" })
+		Send ("Awake", "OnEnable", "Start");
+	}
+
+	void Send (params string[] messages)
+	{
+		foreach (string message in messages)
 			foreach (MonoBehaviour script in scripts)
 				script.SendMessage (message);
 	}
@@ -22,9 +27,7 @@ public class Scene
 		Time.deltaTime = seconds;
 		Input.buttonDown = buttonDown;
 		GUILayout.clicked = clicked;
-		foreach (MonoBehaviour script in scripts)
-			script.SendMessage ("Update");
-		scripts[3].SendMessage ("OnGUI");
+		Send ("Update", "OnGUI");
 	}
 
 	public static void Main ()
