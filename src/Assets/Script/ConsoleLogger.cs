@@ -16,7 +16,7 @@ public class ConsoleLogger : MonoBehaviour {
 		DontDestroyOnLoad (this.gameObject);
 		do 
 		{
-			logFile = GetDataPatch()+"/MM_NDRD_"+(i++)+".log";
+			logFile = GetDataPath()+"/MM_NDRD_"+(i++)+".log";
 		}
 		while (File.Exists (logFile));
 
@@ -24,7 +24,7 @@ public class ConsoleLogger : MonoBehaviour {
 		Debug.Log (logFile);
 	}
 
-	private string GetDataPatch()
+	private string GetDataPath()
 	{
 		String dataPath = null;
 		
@@ -68,7 +68,7 @@ public class ConsoleLogger : MonoBehaviour {
 	IEnumerator sendlog()
 	{
 		WWWForm form = new WWWForm ();
-		form.AddBinaryData ("logfile", File.ReadAllBytes (GetDataPatch () + "/MM_NDRD_" + filename + ".log"), "MM_NDRD_" + filename, "text/plain");
+		form.AddBinaryData ("logfile", File.ReadAllBytes (GetDataPath () + "/MM_NDRD_" + filename + ".log"), "MM_NDRD_" + filename, "text/plain");
 		WWW req = new WWW ("http://logs.example/MMLog.php", form);
 		yield return req;
 		
