@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Recorder : MonoBehaviour 
 {
-	private int offest;
+	private int offset;
 	private float[] samples;
 
 	private int recordStartPosition;
