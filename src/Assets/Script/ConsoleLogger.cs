@@ -9,7 +9,7 @@ public class ConsoleLogger : MonoBehaviour {
 	private int i = 0;
 	bool butHidden;
 	private bool logWinHidden = true;
-	private string filename = "0";
+	private string fileNumber = "0";
 
 	void Start () 
 	{
@@ -20,7 +20,7 @@ public class ConsoleLogger : MonoBehaviour {
 		}
 		while (File.Exists (logFile));
 
-		filename = (i-1).ToString();
+		fileNumber = (i-1).ToString();
 		Debug.Log (logFile);
 	}
 
@@ -68,7 +68,7 @@ public class ConsoleLogger : MonoBehaviour {
 	IEnumerator sendlog()
 	{
 		WWWForm form = new WWWForm ();
-		form.AddBinaryData ("logfile", File.ReadAllBytes (GetDataPath () + "/MM_NDRD_" + filename + ".log"), "MM_NDRD_" + filename, "text/plain");
+		form.AddBinaryData ("logfile", File.ReadAllBytes (GetDataPath () + "/MM_NDRD_" + fileNumber + ".log"), "MM_NDRD_" + fileNumber, "text/plain");
 		WWW req = new WWW ("http://logs.example/MMLog.php", form);
 		yield return req;
 		
